@@ -311,9 +311,9 @@ public class VehicleGraphicsManager : MonoBehaviour
 			ChangeTexture(0);
             
 			if(deger == 0)
-                PlayerPrefs.SetInt("ChosenColor", 0);
+                PlayerPrefs.SetInt("ChosenColor", ChosenColor = 0);
 			if(deger == 1)
-                PlayerPrefs.SetInt("jantRenk", 0);
+                PlayerPrefs.SetInt("jantRenk", jantRenk = 0);
 
 			Debug.Log("ChosenColor = Blue");
 
@@ -326,9 +326,9 @@ public class VehicleGraphicsManager : MonoBehaviour
             
 			ChangeTexture(1);
 			if(deger == 0)
-                PlayerPrefs.SetInt("ChosenColor", 1);
+                PlayerPrefs.SetInt("ChosenColor", ChosenColor = 1);
 			if(deger == 1)
-                PlayerPrefs.SetInt("jantRenk", 1);
+                PlayerPrefs.SetInt("jantRenk", jantRenk = 1);
 			Debug.Log("ChosenColor = Red");
 			audio.Stop();
 			audio.PlayOneShot(impact1);
@@ -339,9 +339,9 @@ public class VehicleGraphicsManager : MonoBehaviour
             
 			ChangeTexture(2);
 			if(deger == 0)
-                PlayerPrefs.SetInt("ChosenColor", 2);
+                PlayerPrefs.SetInt("ChosenColor", ChosenColor = 2);
 			if(deger == 1)
-                PlayerPrefs.SetInt("jantRenk", 2);
+                PlayerPrefs.SetInt("jantRenk", jantRenk = 2);
 			Debug.Log("ChosenColor = Green");
 			audio.Stop();
 			audio.PlayOneShot(impact1);
@@ -352,9 +352,9 @@ public class VehicleGraphicsManager : MonoBehaviour
             
 			ChangeTexture(3);
 			if(deger == 0)
-                PlayerPrefs.SetInt("ChosenColor", 3);
+                PlayerPrefs.SetInt("ChosenColor", ChosenColor = 3);
 			if(deger == 1)
-                PlayerPrefs.SetInt("jantRenk", 3);
+                PlayerPrefs.SetInt("jantRenk", jantRenk = 3);
 			Debug.Log("ChosenColor = Yellow");
 			audio.Stop();
 			audio.PlayOneShot(impact1);
@@ -364,9 +364,9 @@ public class VehicleGraphicsManager : MonoBehaviour
 		{
 			ChangeTexture(4);
 			if(deger == 0)
-                PlayerPrefs.SetInt("ChosenColor", 4);
+                PlayerPrefs.SetInt("ChosenColor", ChosenColor = 4);
 			if(deger == 1)
-                PlayerPrefs.SetInt("jantRenk", 4);
+                PlayerPrefs.SetInt("jantRenk", jantRenk = 4);
 			Debug.Log("ChosenColor = Purple");
 			audio.Stop();
 			audio.PlayOneShot(impact1);
@@ -376,9 +376,9 @@ public class VehicleGraphicsManager : MonoBehaviour
 		{
 			ChangeTexture(5);
 			if(deger == 0)
-                PlayerPrefs.SetInt("ChosenColor", 5);
+                PlayerPrefs.SetInt("ChosenColor", ChosenColor = 5);
 			if(deger == 1)
-                PlayerPrefs.SetInt("jantRenk", 5);
+                PlayerPrefs.SetInt("jantRenk", jantRenk = 5);
 			Debug.Log("ChosenColor = Teal");
 			audio.Stop();
 			audio.PlayOneShot(impact1);
@@ -388,9 +388,9 @@ public class VehicleGraphicsManager : MonoBehaviour
 		{
 			ChangeTexture(6);
 			if(deger == 0)
-                PlayerPrefs.SetInt("ChosenColor", 6);
+                PlayerPrefs.SetInt("ChosenColor", ChosenColor = 6);
 			if(deger == 1)
-                PlayerPrefs.SetInt("jantRenk", 6);
+                PlayerPrefs.SetInt("jantRenk", jantRenk = 6);
 			Debug.Log("ChosenColor = Gray");
 			audio.Stop();
 			audio.PlayOneShot(impact1);
@@ -400,9 +400,9 @@ public class VehicleGraphicsManager : MonoBehaviour
 		{
 			ChangeTexture(7);
 			if(deger == 0)
-                PlayerPrefs.SetInt("ChosenColor", 7);
+                PlayerPrefs.SetInt("ChosenColor", ChosenColor = 7);
 			if(deger == 1)
-                PlayerPrefs.SetInt("jantRenk", 7);
+                PlayerPrefs.SetInt("jantRenk", jantRenk = 7);
 			Debug.Log("ChosenColor = White");
 			audio.Stop();
 			audio.PlayOneShot(impact1);
