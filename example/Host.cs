@@ -17,7 +17,7 @@ public class Host
     public int frames;
     bool started;
     bool ended;
-    float nextX = 2;
+    float nextX;
 
     // A script's name starts a new scene; Key=N and Object.member=value set it up; X,Y, @Object and -
     // each run one frame.
@@ -64,13 +64,13 @@ public class Host
                 continue;
             if (field.FieldType == typeof(GameObject))
             {
-                GameObject obj = Add(name, new Vector3(nextX, 0, 0));
+                GameObject obj = Add(name, new Vector3(nextX += 2, 0, 0));
                 obj.AddComponent(typeof(Collider));
                 field.SetValue(script, obj);
             }
             else if (field.FieldType.IsSubclassOf(typeof(Component)))
             {
-                Component component = Add(name, new Vector3(nextX, 0, 0)).AddComponent(field.FieldType);
+                Component component = Add(name, new Vector3(nextX += 2, 0, 0)).AddComponent(field.FieldType);
                 if (component is Renderer)
                     ((Renderer)component).sharedMaterial = new Material();
                 field.SetValue(script, component);
@@ -96,8 +96,6 @@ public class Host
         GameObject obj = new GameObject(name);
         obj.transform.position = position;
         objects[name] = obj;
-        if (position.x == nextX)
-            nextX += 2;
         return obj;
     }
 
