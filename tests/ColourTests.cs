@@ -75,8 +75,8 @@ namespace Tests
         [Fact]
         public void GarageKeepsEveryColourPickedWhenTheModeChanges()
         {
-            // Red on the body, rim mode, Green on the rims, body mode, then the in-game car.
-            Host car = Host.Run("VehicleGraphicsManager", "300,60", "290,150", "370,60", "180,150", "VehicleColor")[1];
+            // Red on the body, rim mode, Green on the rims, body mode, rim mode again, then the in-game car.
+            Host car = Host.Run("VehicleGraphicsManager", "300,60", "290,150", "370,60", "180,150", "290,150", "VehicleColor")[1];
             Assert.Equal(1, PlayerPrefs.GetInt("ChosenColor"));
             Assert.Equal(2, PlayerPrefs.GetInt("jantRenk"));
             Assert.Same(((VehicleColor)car.script).textures[1], TextureOf(((VehicleColor)car.script).vehicle01));
