@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Tests
 {
-    // Jobs J1 to J6 and J8: the colour, rim and decal scripts, run through the example's host.
+    // The colour, rim and decal scripts and the wipe of saved settings, run through the example's host.
     public class ColourTests
     {
         public ColourTests()

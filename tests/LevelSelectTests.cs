@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Tests
 {
-    // Job J7: the level select, clicked where the camera sees each level's collider.
+    // The level select, clicked where the camera sees each level's collider.
     public class LevelSelectTests
     {
         public LevelSelectTests()

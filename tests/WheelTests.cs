@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Tests
 {
-    // Jobs J9 to J11: the anti-roll bar and the wheel meshes, on the stand-in's ground and wheels.
+    // The anti-roll bar and the wheel meshes, on the stand-in's ground and wheels.
     public class WheelTests
     {
         static int Copies()
