@@ -560,7 +560,7 @@ public class VehicleGraphicsManager : MonoBehaviour
 		}
 	}
 	
-	public new void ChangeTexture(int colors)
+	public void ChangeTexture(int colors)
 	{
 		if(deger == 0)
 		{

@@ -115,7 +115,7 @@ public class VehicleTextureManager : MonoBehaviour
 		Application.LoadLevel("WorldScene");		
 	}	
 	
-	public new void ChangeTexture(int colors)
+	public void ChangeTexture(int colors)
 	{
 		if(colors >= textures.Length)
 			return;

@@ -133,7 +133,7 @@ public class dasdasd : MonoBehaviour
 		
 	}
 	
-	public new void ChangeTexture(int colors)
+	public void ChangeTexture(int colors)
 	{
 			
 		if(colors >= textures.Length)
