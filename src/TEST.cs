@@ -82,11 +82,11 @@ public class TEST : MonoBehaviour
             {
                 // Matches on GameObject names, so renaming a collider object stops its level from
                 // loading.
-                if (hit.collider.name == ("Level1Collider"))
+                if (hit.collider.name == "Level1Collider")
                     Application.LoadLevel("level1");
-                if (hit.collider.name == ("Level2Collider"))
+                if (hit.collider.name == "Level2Collider")
                     Application.LoadLevel("level2");
-                if (hit.collider.name == ("Level3Collider"))
+                if (hit.collider.name == "Level3Collider")
                     Application.LoadLevel("level3");
             }
         }
